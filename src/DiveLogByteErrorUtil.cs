@@ -11,11 +11,18 @@ namespace CoreParserUtilities
         private const uint ERROR_CODES_SIZE = 8 * 8;  //8 bytes are allocated for error codes
 
         /// <summary>
-        /// Returns an empty array whatever logData or offset hold.
+        /// Returns ERROR_CODES_SIZE flags read from the bytes at offset: flag i is bit (i % 8) of
+        /// byte offset + i / 8, counted from the least significant bit. There is no length check,
+        /// so a short array throws IndexOutOfRangeException.
         /// </summary>
         public static bool[] getErrorCodes(byte[] logData, uint offset)
         {
-            return new bool[0];
+            bool[] errorCodes = new bool[ERROR_CODES_SIZE];
+            for (uint i = 0; i < ERROR_CODES_SIZE; i++)
+            {
+                errorCodes[i] = ((logData[offset + i / ByteOffsets.BYTE] >> (int)(i % ByteOffsets.BYTE)) & 1) == 1;
+            }
+            return errorCodes;
         }
     }
 }
