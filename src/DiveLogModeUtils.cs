@@ -1,5 +1,3 @@
-using System.Linq;
-
 /// <summary>
 /// This class takes data sent in by the bluetooth stream, or the logbook summary, and calculates the correct translated human readable result.
 /// </summary>
