@@ -1,5 +1,3 @@
-using System;
-
 namespace CoreParserUtilities
 {
     public static class ParseSWByteUtil
@@ -16,10 +14,10 @@ namespace CoreParserUtilities
         /// </summary>
         public static uint GetFinalLogSerialNumber(byte[] logData, uint offset)
         {
-            return Convert.ToUInt32(((uint)logData[offset + FINAL_LOG_SERIAL_1]) << 24
-                                  | ((uint)logData[offset + FINAL_LOG_SERIAL_2]) << 16
-                                  | ((uint)logData[offset + FINAL_LOG_SERIAL_3]) << 8
-                                  |  logData[offset + FINAL_LOG_SERIAL_4]);
+            return (uint)logData[offset + FINAL_LOG_SERIAL_1] << 24
+                 | (uint)logData[offset + FINAL_LOG_SERIAL_2] << 16
+                 | (uint)logData[offset + FINAL_LOG_SERIAL_3] << 8
+                 | logData[offset + FINAL_LOG_SERIAL_4];
         }
         
         /// <summary>

@@ -55,7 +55,7 @@ namespace CoreParserUtilities
                 return 0;
             }
             // Big-endian: bytes 01 02 03 04 give 0x01020304.
-            return Convert.ToUInt32(((UInt32)byteArray[offset] << 24 | (UInt32)byteArray[offset + 1] << 16 | (UInt32)byteArray[offset + 2] << 8 | byteArray[offset + 3]));
+            return (UInt32)byteArray[offset] << 24 | (UInt32)byteArray[offset + 1] << 16 | (UInt32)byteArray[offset + 2] << 8 | byteArray[offset + 3];
         }
 
         //returns the SIGNED 32 bit value from 4 bytes
@@ -67,7 +67,7 @@ namespace CoreParserUtilities
                 return 0;
             }
             // The top byte's shift sets the sign bit, so bytes FF FF FF FF give -1.
-            return Convert.ToInt32((Int32)byteArray[offset] << 24 | (Int32)byteArray[offset + 1] << 16 | (Int32)byteArray[offset + 2] << 8 | (Int32)byteArray[offset + 3]);
+            return byteArray[offset] << 24 | byteArray[offset + 1] << 16 | byteArray[offset + 2] << 8 | byteArray[offset + 3];
         }
 
         //If value is a negative number, add 102 and flip the bit.
