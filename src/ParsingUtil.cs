@@ -75,9 +75,7 @@ namespace CoreParserUtilities
         {
             if (value > 127)
             {
-                value = value + 102;
-                sbyte negateMe = (sbyte)value;
-                value = negateMe;
+                value = (sbyte)(value + 102);
             }
             return value;
         }
