@@ -8,7 +8,7 @@ namespace CoreParserUtilities
         /// <summary>
         /// Counted in bits, like ByteOffsets: 8 bytes times 8 gives 64.
         /// </summary>
-        private const uint ERROR_CODES_SIZE = 8 * 8;  //8 bytes are allocated for error codes
+        private const uint ERROR_CODES_SIZE = 8 * ByteOffsets.BYTE;  //8 bytes are allocated for error codes
 
         /// <summary>
         /// Returns ERROR_CODES_SIZE flags read from the bytes at offset: flag i is bit (i % 8) of
