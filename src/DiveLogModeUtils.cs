@@ -91,7 +91,7 @@ namespace CoreParserUtilities
                     return MODE_NAME_SC_BO;
 
                 case MODE_OC_REC:
-                    return ConcatOcRecFullName(ocRecSubmode, logVersion);
+                    return GetOcRecFullName(ocRecSubmode, logVersion);
 
                 case MODE_FREEDIVE:
                     return MODE_NAME_FREEDIVE;
@@ -105,7 +105,7 @@ namespace CoreParserUtilities
         }
 
         //Headers mode doesn't keep the oc rec submode, so we have this method to compensate
-        private static string ConcatOcRecFullName(int ocRecSubmode, int logVersion)
+        private static string GetOcRecFullName(int ocRecSubmode, int logVersion)
         {
             // Logs older than version 12 do not store a usable submode, so the generic "OC Rec" is
             // shown. For example, version 11 with submode 2 still gives "OC Rec", not "Nitrox".
